@@ -32,7 +32,7 @@ public class SpeedLoader(
             logger.Info("Speed Loader configs loaded succesfuly");
         }
         else {
-            logger.Info(string.Format("Speed Loader configs failed to load. Using default values."));
+            logger.Info("Speed Loader configs failed to load. Using default values.");
         }
 
         if (config.enabled)
