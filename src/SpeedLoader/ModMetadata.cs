@@ -1,4 +1,3 @@
-using SemanticVersioning;
 using VersionRange = SemanticVersioning.Range;
 using SPTarkov.Server.Core.Models.Spt.Mod;
 

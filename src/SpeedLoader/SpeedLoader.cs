@@ -1,11 +1,8 @@
 using SPTarkov.DI.Annotations;
-using SPTarkov.Server.Core.Helpers;
 using SPTarkov.Server.Core.Models.Common;
 using SPTarkov.Server.Core.Models.Eft.Common.Tables;
-using SPTarkov.Server.Core.Models.Spt.Mod;
 using SPTarkov.Server.Core.Models.Utils;
 using SPTarkov.Server.Core.DI;
-using SPTarkov.Server.Core.Servers;
 using SPTarkov.Server.Core.Services;
 using _SpeedLoader.Models;
 
